@@ -39,9 +39,8 @@ namespace ClickInFinal.Controllers
             if(null==result)
             {
                 ViewBag.logIn = "Invalid username or password";
-                // The view name is lower-case "logIn1", and the message goes in ViewBag.logIn, not
-                // ViewBag.mess.
-                return View("logIn1");
+                // The message goes in ViewBag.logIn, not ViewBag.mess.
+                return View("LogIn1");
 
             }
 
