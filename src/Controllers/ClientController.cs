@@ -631,7 +631,7 @@ namespace ClickInFinal.Controllers
             
             if (u.userId.Equals(name))
             {
-                return RedirectToAction("myVideo", "Client");
+                return RedirectToAction("MyVideo", "Client");
             }
              ViewBag.host = repository.getUser(name);
             return View(repository.getFriendVideo(name, u.userId));
