@@ -7,7 +7,7 @@ port=${1:-8080}
 site=$(cd "${2:-$(dirname "$0")/src}" && pwd)
 mkdir -p "$site/App_Data" "$site/Content/images" "$site/Content/video"
 [ -f "$site/App_Data/clickIn.db" ] || sqlite3 "$site/App_Data/clickIn.db" < "$site/App_Data/clickIn.sql"
-run=$(mktemp -d)
+run=$(mktemp -d) && chmod 755 "$run"
 cat > "$run/nginx.conf" <<EOF
 pid $run/nginx.pid;
 error_log $run/error.log;

@@ -36,7 +36,11 @@ namespace ClickIn.Tests
         public static void MakeAdmin(string name) =>
             Shell($"sqlite3 '{Folder}/App_Data/clickIn.db' \".parameter set @name '{name}'\" \"update Users set designation = 'admin' where userId = @name\"");
 
-        public void Dispose() => server.Kill(true);
+        public void Dispose()
+        {
+            server.Kill(true);
+            Directory.Delete(Folder, true);
+        }
     }
 
     [CollectionDefinition("site")]
@@ -78,10 +82,10 @@ namespace ClickIn.Tests
                 Content = new FormUrlEncodedContent(form.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2)))
             });
 
-        public Page Upload(string path, string fileName)
+        public Page Upload(string path, string fileName, int size = 4)
         {
             var content = new MultipartFormDataContent();
-            content.Add(new ByteArrayContent(new byte[] { 1, 2, 3, 4 }), "file", fileName);
+            content.Add(new ByteArrayContent(new byte[size]), "file", fileName);
             return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = content });
         }
 
