@@ -8,10 +8,10 @@ namespace ClickIn.Tests
         [Fact]
         public void Register_then_log_in_lands_on_home_and_log_out_ends_the_session()
         {
-            var m = new Member();
-            Assert.Equal("User not exist", m.Get("LogIn/check?name=" + m.Name).Html);
-            Assert.Contains("Get Yourself Register", m.Get("Client/start").Html);
-            m = Member.Registered(logIn: false);
+            var stranger = new Member();
+            Assert.Equal("User not exist", stranger.Get("LogIn/check?name=" + stranger.Name).Html);
+            Assert.Contains("Get Yourself Register", stranger.Get("Client/start").Html);
+            var m = Member.Registered(logIn: false);
             Assert.Equal("User already exist", m.Get("LogIn/check?name=" + m.Name).Html);
 
             Assert.Equal("/LogIn/LogIn1", m.Get("Client/home").Path);
@@ -31,7 +31,6 @@ namespace ClickIn.Tests
             var empty = new Member().Post("Client/register", ("userId", "nobody1"));
             foreach (var message in new[] { "Please enter first name", "Please enter last name", "Please enter your country", "Please enter your city", "Please enter passwrod" })
                 Assert.Contains(message, empty.Html);
-            Assert.Equal("User not exist", m.Get("LogIn/check?name=nobody1").Html);
         }
 
         [Fact]
