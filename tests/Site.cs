@@ -22,12 +22,13 @@ namespace ClickIn.Tests
             Shell($"cp -r '{root}/src/.' '{Folder}' && rm -rf '{Folder}/App_Data/clickIn.db' '{Folder}/Content' '{Folder}/obj'");
             server = Process.Start("bash", new[] { "-c", $"exec bash '{root}/start.sh' {Port} '{Folder}' > '{Folder}/site.log' 2>&1" });
             using var http = new HttpClient();
-            for (var tries = 0; ; tries++)
+            for (var tries = 0; tries < 120; tries++)
             {
                 try { if (http.GetAsync($"http://127.0.0.1:{Port}/").Result.IsSuccessStatusCode) return; }
-                catch (AggregateException) when (tries < 120) { }
+                catch (AggregateException) { }
                 Thread.Sleep(1000);
             }
+            throw new TimeoutException($"The site did not start; see {Folder}/site.log");
         }
 
         public static void Shell(string command) => Process.Start("bash", new[] { "-c", command }).WaitForExit();
