@@ -6,24 +6,24 @@ namespace ClickIn.Tests
     public class AccountTests
     {
         [Fact]
-        public void Register_then_log_in_lands_on_home_and_log_out_ends_the_session()
+        public void Register_lands_on_home_and_log_out_ends_the_session()
         {
             var stranger = new Member();
             Assert.Equal("User not exist", stranger.Get("LogIn/check?name=" + stranger.Name).Html);
             Assert.Contains("Get Yourself Register", stranger.Get("Client/start").Html);
-            var m = Member.Registered(logIn: false);
+            var m = Member.Registered();
             Assert.Equal("User already exist", m.Get("LogIn/check?name=" + m.Name).Html);
 
-            Assert.Equal("/LogIn/LogIn1", m.Get("Client/home").Path);
-            Assert.Equal("/Client/home", m.LogIn().Path);
+            Assert.Equal("/Client/home", m.Get("Client/home").Path);
             Assert.Equal("/", m.Get("LogIn/LogOut").Path);
             Assert.Equal("/LogIn/LogIn1", m.Get("Client/home").Path);
+            Assert.Equal("/Client/home", m.LogIn().Path);
         }
 
         [Fact]
         public void Register_refuses_an_existing_name_and_empty_fields()
         {
-            var m = Member.Registered(logIn: false);
+            var m = Member.Registered();
             var again = m.Post("Client/register", ("userId", m.Name), ("fname", "A"), ("lname", "B"),
                 ("country", "C"), ("city", "D"), ("dob", "1990-01-01"), ("password", "x"));
             Assert.Contains("User already Exist", again.Html);
@@ -36,7 +36,8 @@ namespace ClickIn.Tests
         [Fact]
         public void A_wrong_password_is_refused()
         {
-            var m = Member.Registered(logIn: false);
+            var m = Member.Registered();
+            m.Get("LogIn/LogOut");
             var page = m.LogIn("wrong");
             Assert.Contains("Invalid username or password", page.Html);
             Assert.Equal("/LogIn/LogIn1", m.Get("Client/home").Path);

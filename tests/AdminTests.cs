@@ -11,7 +11,7 @@ namespace ClickIn.Tests
         [Fact]
         public void An_administrator_reads_the_totals_and_deletes_reported_items()
         {
-            var admin = Member.Registered(logIn: false);
+            var admin = Member.Registered();
             Site.MakeAdmin(admin.Name);
             Assert.Equal("/Admin/adIndex", admin.LogIn().Path);
             var before = admin.Get("Admin/adIndex").Html;

@@ -21,6 +21,7 @@ namespace ClickIn.Tests
 
             var link = System.Text.RegularExpressions.Regex.Match(inbox, "/Client/Viewmessage/\\d+").Value;
             Assert.Contains("How are you?", receiver.Get(link).Html);
+            Assert.DoesNotContain("How are you?", Member.Registered().Get(link).Html);
         }
 
         [Fact]

@@ -42,10 +42,12 @@ namespace ClickIn.Tests
             var m = Member.Registered();
             var refused = m.Upload("Client/saveUpload", "notes.txt");
             Assert.Contains("Upload a picture", refused.Html);
+            Assert.Contains("Upload a picture", m.Upload("Client/saveUpload", "notes").Html);
             Assert.Empty(m.Get("Client/profile").Ids);
 
             Assert.Equal("/Client/home", m.Upload("Client/saveUpload", "me.jpg").Path);
-            Assert.Single(m.Get("Client/profile").Ids);
+            Assert.Equal("/Client/home", m.Upload("Client/saveUpload", "My.Holiday.JPG").Path);
+            Assert.Equal(2, m.Get("Client/profile").Ids.Count);
         }
 
         [Fact]
@@ -78,6 +80,7 @@ namespace ClickIn.Tests
 
             m.Post("Client/reportPicture/" + ids[0]);
             m.Post("Client/deletePicture/" + ids[1]);
+            Member.Registered().Post("Client/deletePicture/" + ids[0]);
             Assert.Equal(new[] { ids[0] }, m.Get("Client/profile").Ids);
             Assert.Contains(ids[0], m.Get("Client/home").Ids);
             Assert.DoesNotContain(ids[1], m.Get("Client/home").Ids);

@@ -48,6 +48,8 @@ namespace ClickIn.Tests
             var ids = me.Get("Client/Mypost").Ids;
             me.Post("Client/reportPost/" + ids[1]);
             me.Post("Client/deletePost/" + ids[0]);
+            new Member().Post("Client/deletePost/" + ids[1]);
+            Member.Registered().Post("Client/deletePost/" + ids[1]);
 
             Assert.Equal(new[] { ids[1] }, me.Get("Client/Mypost").Ids);
             var feed = me.Get("Client/post");

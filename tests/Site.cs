@@ -64,12 +64,12 @@ namespace ClickIn.Tests
             BaseAddress = new Uri($"http://127.0.0.1:{Site.Port}/")
         };
 
-        public static Member Registered(bool logIn = true)
+        /// <summary>A new member, registered and so logged in.</summary>
+        public static Member Registered()
         {
             var m = new Member();
             m.Post("Client/register", ("userId", m.Name), ("fname", "F" + m.Name), ("lname", "L" + m.Name),
                 ("country", "UK"), ("city", "York"), ("dob", "1990-05-06"), ("password", m.Password));
-            if (logIn) m.LogIn();
             return m;
         }
 

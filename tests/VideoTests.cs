@@ -24,6 +24,8 @@ namespace ClickIn.Tests
             var copy = Assert.Single(viewer.Get("Client/MyVideo").Ids);
             Assert.NotEqual(id, copy);
 
+            viewer.Post("Client/deleteVideo/" + id);
+            Assert.Contains(id, viewer.Get("Client/videos").Ids);
             owner.Post("Client/deleteVideo/" + id);
             Assert.DoesNotContain(id, viewer.Get("Client/videos").Ids);
             Assert.Empty(owner.Get("Client/MyVideo").Ids);

@@ -79,7 +79,10 @@ namespace ClickInFinal.Controllers
                 return RedirectToAction("LogIn1","LogIn");
             else if (u.designation.Equals("admin"))
                 return RedirectToAction("LogIn1","LogIn");
-            return View(repository.getMessage(id));
+            message m = repository.getMessage(id);
+            if (!u.userId.Equals(m.sender) && !u.userId.Equals(m.receiver))
+                return RedirectToAction("inbox");
+            return View(m);
         }
         
        
@@ -170,7 +173,10 @@ namespace ClickInFinal.Controllers
                 return View("Index");
             }
             else
+            {
+                Session["user"] = u;
                 return RedirectToAction("home");
+            }
         }
         [HttpPost]
         public ActionResult saveUpload()
@@ -186,7 +192,7 @@ namespace ClickInFinal.Controllers
             count++;
             if (Request.Files.Count > 0)
             {
-                string Path = "/Content/images/";
+                string Path = "~/Content/images/";
                 string imagePath = null;
                 p.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
@@ -196,10 +202,10 @@ namespace ClickInFinal.Controllers
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
                     String fileType = fileName.ToString();
-                    String[] type = fileType.Split('.');
-                    if (type[1].Equals("jpg") || type[1].Equals("png"))
+                    String[] type = fileType.ToLower().Split('.');
+                    if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
-                        imagePath = imagePath + type[1];
+                        imagePath = imagePath + type[type.Length - 1];
                         var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), imagePath);
                         file.SaveAs(uploadPath);
                         p.path = imagePath;
@@ -210,6 +216,8 @@ namespace ClickInFinal.Controllers
                     }
                 }
             }
+            if (p.path == null)
+                return View("upload");
             p.status = "clear";
             repository.Addimage(p);
             return RedirectToAction("home");
@@ -248,10 +256,10 @@ namespace ClickInFinal.Controllers
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
                     String fileType = fileName.ToString();
-                    String[] type = fileType.Split('.');
-                    if (type[1].Equals("jpg") || type[1].Equals("png"))
+                    String[] type = fileType.ToLower().Split('.');
+                    if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
-                        imagePath = imagePath + type[1];
+                        imagePath = imagePath + type[type.Length - 1];
                         var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), imagePath);
                         file.SaveAs(uploadPath);
                         p.path = imagePath;
@@ -264,6 +272,8 @@ namespace ClickInFinal.Controllers
                     }
                 }
             }
+            if (p.path == null)
+                return View("changeCover");
             p.status = "clear";
             repository.Addimage(p);
             return RedirectToAction("home");
@@ -302,10 +312,10 @@ namespace ClickInFinal.Controllers
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
                     String fileType = fileName.ToString();
-                    String[] type = fileType.Split('.');
-                    if (type[1].Equals("jpg") || type[1].Equals("png"))
+                    String[] type = fileType.ToLower().Split('.');
+                    if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
-                        imagePath = imagePath + type[1];
+                        imagePath = imagePath + type[type.Length - 1];
                         var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), imagePath);
                         file.SaveAs(uploadPath);
                         p.path = imagePath;
@@ -318,6 +328,8 @@ namespace ClickInFinal.Controllers
                     }
                 }
             }
+            if (p.path == null)
+                return View("changeProfile");
             p.status = "clear";
             repository.Addimage(p);
             return RedirectToAction("profile");
@@ -473,7 +485,9 @@ namespace ClickInFinal.Controllers
 
         public void deletePost(int id)
         {
-            repository.changePostStatus(id,"deleted");
+            User u = (User)Session["user"];
+            if (Session["admin"] != null || (u != null && repository.getMyPost(u.userId).Exists(x => x.Id == id)))
+                repository.changePostStatus(id,"deleted");
 
         }
 
@@ -485,13 +499,17 @@ namespace ClickInFinal.Controllers
 
         public void deletePicture(int id)
         {
-            repository.changePictureStatus(id,"deleted");
+            User u = (User)Session["user"];
+            if (Session["admin"] != null || (u != null && repository.getImage(id).owner.Equals(u.userId)))
+                repository.changePictureStatus(id,"deleted");
 
         }
 
         public ActionResult People()
         {
             User u = (User)Session["user"];
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
             return View(repository.getUnfriend(u.userId));
         }
 
@@ -549,6 +567,8 @@ namespace ClickInFinal.Controllers
         public ActionResult friendPicture(String name)
         {
             User u = (User)Session["user"];
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
             if (u.userId.Equals(name))
             {
                 return RedirectToAction("profile");
@@ -560,6 +580,8 @@ namespace ClickInFinal.Controllers
         public ActionResult friendPost(String name)
         {
             User u = (User)Session["user"];
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
             if (u.userId.Equals(name))
             {
                 return RedirectToAction("Mypost");
@@ -597,10 +619,10 @@ namespace ClickInFinal.Controllers
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
                     String fileType = fileName.ToString();
-                    String[] type = fileType.Split('.');
-                    if (type[1].Equals("mp4") || type[1].Equals("MP4") )
+                    String[] type = fileType.ToLower().Split('.');
+                    if (type[type.Length - 1].Equals("mp4"))
                     {
-                        imagePath = imagePath + type[1];
+                        imagePath = imagePath + type[type.Length - 1];
                         var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), imagePath);
                         file.SaveAs(uploadPath);
                         v.path = imagePath;
@@ -613,6 +635,8 @@ namespace ClickInFinal.Controllers
                 }
             }
         
+            if (v.path == null)
+                return View("uploadVideo");
             v.status = "clear";
             repository.AddVideo(v);
             return RedirectToAction("videos");
@@ -622,6 +646,8 @@ namespace ClickInFinal.Controllers
         {
 
             User u = (User)Session["user"];
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
            return View(repository.getAllVideo(u.userId));
         }
 
@@ -629,6 +655,8 @@ namespace ClickInFinal.Controllers
         {
             User u = (User)Session["user"];
             
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
             if (u.userId.Equals(name))
             {
                 return RedirectToAction("MyVideo", "Client");
@@ -645,7 +673,9 @@ namespace ClickInFinal.Controllers
 
         public void deleteVideo(int id)
         {
-            repository.changeVideoStatus(id,"deleted");
+            User u = (User)Session["user"];
+            if (Session["admin"] != null || (u != null && repository.getVideo(id).owner.Equals(u.userId)))
+                repository.changeVideoStatus(id,"deleted");
 
             
         }
@@ -654,6 +684,8 @@ namespace ClickInFinal.Controllers
         {
             String commentAdd = Request["description"];
             User u = (User)Session["user"];
+            if (u == null)
+                return RedirectToAction("LogIn1","LogIn");
             videoComment pc1 = new videoComment();
             pc1.commentor = u.userId;
             pc1.picId = id;

@@ -418,7 +418,7 @@ namespace ClickInFinal.Models
             {
                 user = db.Users.First(x => x.userId.Equals(id) && x.password.Equals(pass));
             }
-            catch
+            catch (InvalidOperationException)
             {
                 user = null;
             }
@@ -510,7 +510,7 @@ namespace ClickInFinal.Models
         public void addFriendRequest(Friend f)
         {
             clickInDataEntities6 db = new clickInDataEntities6();
-            f.status = "unconfirmed";
+            f.status = "unConfirmed";
             db.Friends.Add(f);
             db.SaveChanges();
         }
