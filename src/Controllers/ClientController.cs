@@ -68,7 +68,6 @@ namespace ClickInFinal.Controllers
             else if (u.designation.Equals("admin"))
                 return RedirectToAction("LogIn1","LogIn");
 
-            homeImages h = new homeImages();
             return View(repository.getSentMessage(u.userId));
         }
 
@@ -196,13 +195,11 @@ namespace ClickInFinal.Controllers
                 string imagePath = null;
                 p.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
-                string fname = file.FileName;
                 imagePath = "img" + count + ".";
                 if (file != null && file.ContentLength > 0)
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
-                    String fileType = fileName.ToString();
-                    String[] type = fileType.ToLower().Split('.');
+                    String[] type = fileName.ToLower().Split('.');
                     if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
                         imagePath = imagePath + type[type.Length - 1];
@@ -250,13 +247,11 @@ namespace ClickInFinal.Controllers
                 string imagePath = null;
                 p.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
-                string fname = file.FileName;
                 imagePath = "img" + count + ".";
                 if (file != null && file.ContentLength > 0)
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
-                    String fileType = fileName.ToString();
-                    String[] type = fileType.ToLower().Split('.');
+                    String[] type = fileName.ToLower().Split('.');
                     if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
                         imagePath = imagePath + type[type.Length - 1];
@@ -306,13 +301,11 @@ namespace ClickInFinal.Controllers
                 string imagePath = null;
                 p.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
-                string fname = file.FileName;
                 imagePath = "img" + count + ".";
                 if (file != null && file.ContentLength > 0)
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
-                    String fileType = fileName.ToString();
-                    String[] type = fileType.ToLower().Split('.');
+                    String[] type = fileName.ToLower().Split('.');
                     if (type[type.Length - 1].Equals("jpg") || type[type.Length - 1].Equals("png"))
                     {
                         imagePath = imagePath + type[type.Length - 1];
@@ -366,8 +359,7 @@ namespace ClickInFinal.Controllers
         public int homeImageLike(int id)
         {
             User u = (User)Session["user"];
-            int count = repository.imageLike(id,u.userId);
-            return count;
+            return repository.imageLike(id,u.userId);
         }
 
         // like image of profile page
@@ -378,7 +370,7 @@ namespace ClickInFinal.Controllers
                 return RedirectToAction("LogIn1","LogIn");
             else if (u.designation.Equals("admin"))
                 return RedirectToAction("LogIn1","LogIn");
-            int countLike = repository.imageLike(id,u.userId);
+            repository.imageLike(id,u.userId);
 
             return RedirectToAction("profile");
         }
@@ -386,8 +378,7 @@ namespace ClickInFinal.Controllers
         public int homePostLike(int id)
         {
             User u = (User)Session["user"];
-            int count = repository.postLiker(id, u.userId);
-            return count;
+            return repository.postLiker(id, u.userId);
 
         }
 
@@ -399,7 +390,7 @@ namespace ClickInFinal.Controllers
                 return RedirectToAction("LogIn1","LogIn");
             else if (u.designation.Equals("admin"))
                 return RedirectToAction("LogIn1","LogIn");
-            int countLike = repository.postLiker(id, u.userId);
+            repository.postLiker(id, u.userId);
 
             return RedirectToAction("Mypost","Client");
         }
@@ -613,13 +604,11 @@ namespace ClickInFinal.Controllers
                 string imagePath = null;
                 v.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
-                string fname = file.FileName;
                 imagePath = "vid_" + count+ ".";
                 if (file != null && file.ContentLength > 0)
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
-                    String fileType = fileName.ToString();
-                    String[] type = fileType.ToLower().Split('.');
+                    String[] type = fileName.ToLower().Split('.');
                     if (type[type.Length - 1].Equals("mp4"))
                     {
                         imagePath = imagePath + type[type.Length - 1];
@@ -726,8 +715,7 @@ namespace ClickInFinal.Controllers
         public int VideoLike(int id)
         {
             User u = (User)Session["user"];
-            int count = repository.videoLike(id, u.userId);
-            return count;
+            return repository.videoLike(id, u.userId);
         }
     }
 }
