@@ -601,20 +601,20 @@ namespace ClickInFinal.Controllers
             if (Request.Files.Count > 0)
             {
                 string Path = "~/Content/video/";
-                string imagePath = null;
+                string videoPath = null;
                 v.owner = u.userId;
                 HttpPostedFileBase file = Request.Files[0];
-                imagePath = "vid_" + count+ ".";
+                videoPath = "vid_" + count+ ".";
                 if (file != null && file.ContentLength > 0)
                 {
                     var fileName = System.IO.Path.GetFileName(file.FileName);
                     String[] type = fileName.ToLower().Split('.');
                     if (type[type.Length - 1].Equals("mp4"))
                     {
-                        imagePath = imagePath + type[type.Length - 1];
-                        var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), imagePath);
+                        videoPath = videoPath + type[type.Length - 1];
+                        var uploadPath = System.IO.Path.Combine(Server.MapPath(Path), videoPath);
                         file.SaveAs(uploadPath);
-                        v.path = imagePath;
+                        v.path = videoPath;
                         v.owner = u.userId;
                     }
                     else
@@ -695,17 +695,17 @@ namespace ClickInFinal.Controllers
             video v = repository.getVideo(id);
             int count = repository.getVideoCount();
             count++;
-            string imagePath = "vid_" + count+ ".";
+            string videoPath = "vid_" + count+ ".";
             string[] type = v.path.Split('.');
-            imagePath = imagePath + type[1];
+            videoPath = videoPath + type[1];
             String original = "~/Content/video/" + v.path;
-            String copy = "~/Content/video/" + imagePath;
+            String copy = "~/Content/video/" + videoPath;
 
             System.IO.File.Copy(Server.MapPath(original), Server.MapPath(copy));
 
             video v2 = new video();
             v2.owner = u.userId;
-            v2.path = imagePath;
+            v2.path = videoPath;
             repository.AddVideo(v2);
            
         }

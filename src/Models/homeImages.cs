@@ -18,16 +18,16 @@ namespace ClickInFinal.Models
             {
                 if (!n.status.Equals("deleted"))
                 {
-                    User role = db.Users.First(x => x.userId.Equals(n.owner));
+                    User owner = db.Users.First(x => x.userId.Equals(n.owner));
 
                     imageBo e = new imageBo();
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.User = n.owner;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (pictureLike t in db.pictureLikes)
                     {
@@ -161,7 +161,7 @@ namespace ClickInFinal.Models
             clickInDataEntities6 db = new clickInDataEntities6();
 
             List<imageBo> list = new List<imageBo>();
-            User role = db.Users.First(x => x.userId.Equals(name));
+            User owner = db.Users.First(x => x.userId.Equals(name));
 
             foreach (var n in db.pictures)
             {
@@ -169,12 +169,12 @@ namespace ClickInFinal.Models
                 {
                     imageBo e = new imageBo();
                     e.User = n.owner;
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (pictureLike t in db.pictureLikes)
                     {
@@ -598,7 +598,7 @@ namespace ClickInFinal.Models
         {
             clickInDataEntities6 _db = new clickInDataEntities6();
 
-            List<imageBo> _posts = new List<imageBo>();
+            List<imageBo> _pictures = new List<imageBo>();
 
             foreach (var po in _db.pictures)
             {
@@ -614,18 +614,18 @@ namespace ClickInFinal.Models
                     pp.User = r.userId;
                     pp.ImgPath = po.path;
 
-                    _posts.Add(pp);
+                    _pictures.Add(pp);
                 }
             }
 
-            return _posts;
+            return _pictures;
         }
 
         public List<imageBo> getReportedVideo()
         {
             clickInDataEntities6 _db = new clickInDataEntities6();
 
-            List<imageBo> _posts = new List<imageBo>();
+            List<imageBo> _videos = new List<imageBo>();
 
             foreach (var po in _db.videos)
             {
@@ -641,11 +641,11 @@ namespace ClickInFinal.Models
                     pp.User = r.userId;
                     pp.ImgPath = po.path;
 
-                    _posts.Add(pp);
+                    _videos.Add(pp);
                 }
             }
 
-            return _posts;
+            return _videos;
         }
 
 
@@ -797,7 +797,7 @@ namespace ClickInFinal.Models
             clickInDataEntities6 db = new clickInDataEntities6();
 
             List<imageBo> list = new List<imageBo>();
-            User role = db.Users.First(x => x.userId.Equals(name));
+            User owner = db.Users.First(x => x.userId.Equals(name));
 
             foreach (var n in db.pictures)
             {
@@ -805,13 +805,13 @@ namespace ClickInFinal.Models
                 {
                     imageBo e = new imageBo();
                     e.User = n.owner;
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
 
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (pictureLike t in db.pictureLikes)
                     {
@@ -862,17 +862,17 @@ namespace ClickInFinal.Models
             {
                 if (!n.status.Equals("deleted"))
                 {
-                    User role = db.Users.First(x => x.userId.Equals(n.owner));
+                    User owner = db.Users.First(x => x.userId.Equals(n.owner));
 
                     imageBo e = new imageBo();
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.User = n.owner;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
 
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (videoLike t in db.videoLikes)
                     {
@@ -946,7 +946,7 @@ namespace ClickInFinal.Models
             clickInDataEntities6 db = new clickInDataEntities6();
 
             List<imageBo> list = new List<imageBo>();
-            User role = db.Users.First(x => x.userId.Equals(name));
+            User owner = db.Users.First(x => x.userId.Equals(name));
 
             foreach (var n in db.videos)
             {
@@ -954,12 +954,12 @@ namespace ClickInFinal.Models
                 {
                     imageBo e = new imageBo();
                     e.User = n.owner;
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (videoLike t in db.videoLikes)
                     {
@@ -985,7 +985,7 @@ namespace ClickInFinal.Models
             clickInDataEntities6 db = new clickInDataEntities6();
 
             List<imageBo> list = new List<imageBo>();
-            User role = db.Users.First(x => x.userId.Equals(name));
+            User owner = db.Users.First(x => x.userId.Equals(name));
 
             foreach (var n in db.videos)
             {
@@ -993,12 +993,12 @@ namespace ClickInFinal.Models
                 {
                     imageBo e = new imageBo();
                     e.User = n.owner;
-                    e.ImgPath = role.profile;
+                    e.ImgPath = owner.profile;
                     e.ImageName = n.path;
                     e.Id = n.Id;
                     e.Count = 0;
-                    e.Fname = role.fname;
-                    e.Lname = role.lname;
+                    e.Fname = owner.fname;
+                    e.Lname = owner.lname;
 
                     foreach (videoLike t in db.videoLikes)
                     {
